@@ -218,7 +218,7 @@ namespace o_lucky
                 pozdr1 = new TextABC(200, 150, 30, "Неправильно!", Color.Yellow);
                 pozdr2 = new TextABC(125, 200, 25, "Вы выйграли 1000 рублей", Color.Orange);
             }
-            else if (i < 15)
+            else if (i < 16)
             {
                 pozdr1 = new TextABC(200, 150, 30, "Неправильно!", Color.Yellow);
                 pozdr2 = new TextABC(115, 200, 25, "Вы выйграли 32000 рублей", Color.Orange);
