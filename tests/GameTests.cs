@@ -36,9 +36,15 @@ public class GameTests
         return GraphABC.GraphABC.Window().Objects.Select(o => o.Text).ToArray();
     }
 
-    static Color Pixel(Image image)
+    static string[] Texts()
     {
-        return ((Bitmap)image).GetPixel(0, 0);
+        return new[] { G.o1, G.o2, G.o3, G.o4 };
+    }
+
+    // The placeholder pictures are plain fills: one pixel tells which one is shown.
+    static bool Shows(ABCObjects.PictureABC picture, string file)
+    {
+        return ((Bitmap)picture.Image).GetPixel(0, 0) == new Bitmap(GraphABC.GraphABC.FullPath(file)).GetPixel(0, 0);
     }
 
     // Presses the button and looks at the window as soon as the code lets it be drawn: in the pause after
@@ -89,7 +95,7 @@ public class GameTests
         G.otvet1.OnClick();
         Assert.Equal(1, G.i);
         Assert.Equal(G.v, G.vopros.Text);
-        Assert.Equal(new[] { G.o1, G.o2, G.o3, G.o4 }, Answers().Select(b => b.Text));
+        Assert.Equal(Texts(), Answers().Select(b => b.Text));
         Assert.Equal("100", G.summa.Text);
         Assert.Equal(GraphABC.GraphABC.Window().Center(), G.summa.Center);
     }
@@ -143,34 +149,34 @@ public class GameTests
     public void FiftyFifty_BlanksTwoWrongAnswersAndKeepsTheRightOne()
     {
         G.otvet1.OnClick();
-        var right = new[] { G.o1, G.o2, G.o3, G.o4 }[G.y1 - 1];
+        var right = Texts()[G.y1 - 1];
         G.podskazka1.OnClick();
         var shown = Answers().Select(b => b.Text).ToArray();
         Assert.Equal(2, shown.Count(text => text == " "));
         Assert.Equal(right, shown[G.y1 - 1]);
-        Assert.Equal(Pixel(Image.FromFile(GraphABC.GraphABC.FullPath("data\\no_50-50.png"))), Pixel(G.podsk1.Image));
+        Assert.True(Shows(G.podsk1, "data\\no_50-50.png"));
     }
 
     [Fact]
     public void PhoneAFriend_NamesTheRightAnswer()
     {
         G.otvet1.OnClick();
-        var right = new[] { G.o1, G.o2, G.o3, G.o4 }[G.y1 - 1];
+        var right = Texts()[G.y1 - 1];
         Assert.Equal("Правильный ответ - " + right + ". Я уверен", Message(G.podskazka2.OnClick));
-        Assert.Equal(Pixel(Image.FromFile(GraphABC.GraphABC.FullPath("data\\no_phone.png"))), Pixel(G.podsk2.Image));
+        Assert.True(Shows(G.podsk2, "data\\no_phone.png"));
     }
 
     [Fact]
     public void Audience_GivesTheRightAnswerTheHighestShare()
     {
         G.otvet1.OnClick();
-        var answers = new[] { G.o1, G.o2, G.o3, G.o4 };
+        var answers = Texts();
         var message = Message(G.podskazka3.OnClick);
         Assert.All(answers, answer => Assert.Contains(answer + ": ", message));
         var shares = Regex.Matches(message, @"(\d+)%").Cast<Match>().Select(m => int.Parse(m.Groups[1].Value)).ToList();
         Assert.Equal(100, shares.Sum());
         Assert.Equal(G.y1 - 1, shares.IndexOf(shares.Max()));
-        Assert.Equal(Pixel(Image.FromFile(GraphABC.GraphABC.FullPath("data\\no_audience.png"))), Pixel(G.podsk3.Image));
+        Assert.True(Shows(G.podsk3, "data\\no_audience.png"));
     }
 
     [Fact]
