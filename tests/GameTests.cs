@@ -47,6 +47,13 @@ public class GameTests
         return ((Bitmap)picture.Image).GetPixel(0, 0) == new Bitmap(GraphABC.GraphABC.FullPath(file)).GetPixel(0, 0);
     }
 
+    // The main menu that ends a game: its result, and nothing left of the game or of the menus before it.
+    static void AssertMainMenuAfterAGame()
+    {
+        Assert.Equal(new ABCObjects.ObjectABC[] { G.pozdr1, G.pozdr2, G.podsk1, G.podsk2, G.podsk3, G.vopros, G.otvet1, G.otvet2, G.otvet3, G.otvet4 },
+            GraphABC.GraphABC.Window().Objects);
+    }
+
     // Presses the button and looks at the window as soon as the code lets it be drawn: in the pause after
     // an answer, or while a message is open. Gives null when the code never lets it be drawn.
     static T During<T>(Action click, Func<T> look) where T : class
@@ -116,6 +123,7 @@ public class GameTests
     public void WrongAnswer_TurnsRedShowsSumWonAndReturnsToMainMenu()
     {
         G.otvet1.OnClick();
+        Answers()[G.y1 - 1].OnClick();
         var wrong = G.y1 % 4 + 1;
         var colors = During(Answers()[wrong - 1].OnClick, () => Answers().Select(b => b.Color).ToArray());
         Assert.Equal(Color.Red, colors[wrong - 1]);
@@ -123,6 +131,7 @@ public class GameTests
         Assert.Contains("Вы выйграли 0 рублей", Shown());
         Assert.Equal("Главное меню", G.vopros.Text);
         Assert.Equal("Новая игра", G.otvet1.Text);
+        AssertMainMenuAfterAGame();
     }
 
     [Fact]
@@ -139,6 +148,7 @@ public class GameTests
         Assert.Contains("Поздравляю!", Shown());
         Assert.Contains("Вы выйграли 1000000 рублей", Shown());
         Assert.Equal("Главное меню", G.vopros.Text);
+        AssertMainMenuAfterAGame();
 
         G.otvet1.OnClick();
         Assert.Equal(1, G.i);
@@ -196,17 +206,26 @@ public class GameTests
         Assert.DoesNotContain(G.back, window.Objects);
         Assert.NotNull(window.BackgroundImage);
         Assert.Equal("Новая игра", G.otvet1.Text);
+
+        // After a game, only the rules and «Назад» are shown.
+        G.otvet1.OnClick();
+        Answers()[G.y1 % 4].OnClick();
+        G.otvet2.OnClick();
+        Assert.Equal(lines.Length + 1, window.Objects.Count);
     }
 
     [Fact]
     public void About_ShowsFiveLinesOnMoneyGreenAndBackReturnsToMainMenu()
     {
+        G.otvet1.OnClick();
+        Answers()[G.y1 % 4].OnClick();
         G.otvet3.OnClick();
         var lines = new[] { G.str01, G.str02, G.str03, G.str04, G.str05 };
         var window = GraphABC.GraphABC.Window();
         Assert.Equal(Color.FromArgb(192, 220, 192), window.BackColor);
         Assert.All(lines, line => Assert.Contains(line, window.Objects));
         Assert.Equal("Программировал: Dalnevel В.В.", G.str02.Text);
+        Assert.Equal(lines.Length + 1, window.Objects.Count);
 
         G.back.OnClick();
         Assert.All(lines, line => Assert.DoesNotContain(line, window.Objects));
@@ -254,6 +273,7 @@ public class GameTests
         Assert.Equal(pictures, new[] { G.podsk1, G.podsk2, G.podsk3 });
 
         Answers()[G.y1 % 4].OnClick();
+        AssertMainMenuAfterAGame();
         G.otvet1.OnClick();
         Assert.Equal(1, G.i);
         Assert.All(new[] { G.podskazka1, G.podskazka2, G.podskazka3 }, b => Assert.Contains(b, GraphABC.GraphABC.Window().Objects));

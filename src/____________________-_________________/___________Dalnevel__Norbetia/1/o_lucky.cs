@@ -146,6 +146,10 @@ namespace o_lucky
             otvet3.Destroy();
             otvet4.Destroy();
             summa.Destroy();
+            podsk1.Destroy();
+            podsk2.Destroy();
+            podsk3.Destroy();
+            vopros.Destroy();
             pozdr1 = new TextABC(200, 150, 30, "Поздравляю!", Color.Yellow);
             pozdr2 = new TextABC(100, 200, 25, "Вы выйграли 1000000 рублей", Color.Orange);
             main_menu();
@@ -178,6 +182,9 @@ namespace o_lucky
             otvet2.Destroy();
             otvet3.Destroy();
             otvet4.Destroy();
+            podskazka1.Destroy();
+            podskazka2.Destroy();
+            podskazka3.Destroy();
             if (i == 15)
                 pobeda();
             else
@@ -228,6 +235,13 @@ namespace o_lucky
             otvet2.Destroy();
             otvet3.Destroy();
             otvet4.Destroy();
+            podskazka1.Destroy();
+            podskazka2.Destroy();
+            podskazka3.Destroy();
+            podsk1.Destroy();
+            podsk2.Destroy();
+            podsk3.Destroy();
+            vopros.Destroy();
             main_menu();
         }
 
@@ -862,6 +876,7 @@ namespace o_lucky
             if (p3 == 1)
             {
                 p3 = 0;
+                podsk3.Destroy();
                 podsk3 = new PictureABC(458, 20, "data\\no_audience.png");
                 podskazka3.Destroy();
                 if (y1 == 1)
@@ -880,6 +895,7 @@ namespace o_lucky
             if (p2 == 1)
             {
                 p2 = 0;
+                podsk2.Destroy();
                 podsk2 = new PictureABC(249, 20, "data\\no_phone.png");
                 podskazka2.Destroy();
                 if (y1 == 1)
@@ -898,6 +914,7 @@ namespace o_lucky
             if (p1 == 1)
             {
                 p1 = 0;
+                podsk1.Destroy();
                 if (y1 == 1)
                 {
                     otvet3.Destroy();
@@ -947,6 +964,12 @@ namespace o_lucky
             podsk1.Destroy();
             podsk2.Destroy();
             podsk3.Destroy();
+            vopros.Destroy();
+            if (x == 1)
+            {
+                pozdr1.Destroy();
+                pozdr2.Destroy();
+            }
             GraphABC.GraphABC.ClearWindow(GraphABC.GraphABC.clMoneyGreen);
             str01 = new TextABC(20, 20, 15, "Игра \"Кто хочет стать миллионером\" Версия 1.1", Color.Black);
             str02 = new TextABC(20, 40, 15, "Программировал: Dalnevel В.В.", Color.Black);
@@ -973,6 +996,12 @@ namespace o_lucky
             podsk1.Destroy();
             podsk2.Destroy();
             podsk3.Destroy();
+            vopros.Destroy();
+            if (x == 1)
+            {
+                pozdr1.Destroy();
+                pozdr2.Destroy();
+            }
             GraphABC.GraphABC.ClearWindow(Color.Yellow);
             str01 = new TextABC(40, 20, 15, "Для того, чтобы заработать миллион рублей, необходимо пра-", Color.Black);
             str02 = new TextABC(20, 40, 15, "вильно ответить на 15 вопросов.", Color.Black);
